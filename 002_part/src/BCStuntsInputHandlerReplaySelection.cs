@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BCStuntsInputHandlerReplaySelection : BCStuntsInputHandlerButtonListABSTRACT
+{
+	public CSButton loadButton;
+}
