@@ -110,7 +110,7 @@ public abstract class BCStuntsBuildModeHandlerStandalone : BCStuntsInputHandlerB
 			float diffX = cursorPosScreenSpace.x < borderPixelsLeft ? cursorPosScreenSpace.x - borderPixelsLeft : (cursorPosScreenSpace.x > borderPixelsRight ? cursorPosScreenSpace.x - borderPixelsRight : 0);
 			float diffY = cursorPosScreenSpace.y < borderPixelsBottom ? cursorPosScreenSpace.y - borderPixelsBottom : (cursorPosScreenSpace.y > borderPixelsTop ? cursorPosScreenSpace.y - borderPixelsTop : 0);
 
-			Vector2 potentialBorderPos = controller.ScreenToPlane(cursorPosScreenSpace + new Vector2(diffX, diffY)); 
+			Vector2 potentialBorderPos = controller.ScreenToPlane(cursorPosScreenSpace - new Vector2(diffX, diffY)); 
 			// Subtracting the cursor position gives a delta, not an absolute position.
 			return potentialBorderPos - cursorPosPlaneSpace;
 		}
