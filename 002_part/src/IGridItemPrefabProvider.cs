@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IGridItemPrefabProvider<T>
+{
+    GameObject GetPrefab(T item);
+}
