@@ -21,13 +21,13 @@ public abstract class BCStuntsBuildModeHandlerStandalone : BCStuntsInputHandlerB
 		/// <summary>
 		/// Returns -1..1 per axis: 0 between the inner borders, ramping to ±1 at the outer border.
 		/// Beyond the outer border it returns ±1.01 so callers can test for "&lt; -1" or "&gt; 1".
-		/// The ramp assumes OuterBorder is below InnerBorder (0.16).
+		/// The ramp assumes outerBorder is below InnerBorder (0.16).
 		/// </summary>
-		public static Vector2 InPanAreaPercentage (Vector2 posScreenSpace, float OuterBorder) {
+		public static Vector2 InPanAreaPercentage (Vector2 posScreenSpace, float outerBorder) {
 
-			float x0 = Screen.width * OuterBorder;
+			float x0 = Screen.width * outerBorder;
 			float x4 = Screen.width - x0;
-			float y0 = Screen.height * OuterBorder;
+			float y0 = Screen.height * outerBorder;
 			float y4 = Screen.height - y0;
 
 			float x1 = Screen.width * InnerBorder;
