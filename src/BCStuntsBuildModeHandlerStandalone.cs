@@ -82,7 +82,7 @@ public abstract class BCStuntsBuildModeHandlerStandalone : BCStuntsInputHandlerB
 			float hackResultX = pScreen.x;
 			float hackResultY = pScreen.y;
 
-			Vector2 inBorderPercentage = InPanAreaPercentage(BridgeController.PlaneToScreen(planePosition), border);
+			Vector2 inBorderPercentage = InPanAreaPercentage(pScreen, border);
 
 			// This relies on the ±1.01 sentinel, so inside the ramp the position is left
 			// unchanged.
